@@ -1,0 +1,9 @@
+namespace Planetbase
+{
+	public enum BuildableState
+	{
+		AwaitingMaterials,
+		AwaitingBuilder,
+		Built
+	}
+}

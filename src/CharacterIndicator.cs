@@ -1,0 +1,10 @@
+namespace Planetbase
+{
+	public enum CharacterIndicator
+	{
+		Health,
+		Condition,
+		Morale,
+		Nutrition
+	}
+}

@@ -1,0 +1,7 @@
+namespace Planetbase
+{
+	public enum FontSize
+	{
+		Normal = 16
+	}
+}

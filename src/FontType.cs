@@ -1,0 +1,7 @@
+namespace Planetbase
+{
+	public enum FontType
+	{
+		Normal
+	}
+}

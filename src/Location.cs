@@ -1,0 +1,8 @@
+namespace Planetbase
+{
+	public enum Location
+	{
+		Exterior,
+		Interior
+	}
+}

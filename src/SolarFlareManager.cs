@@ -1,0 +1,17 @@
+namespace Planetbase
+{
+	public class SolarFlareManager : Singleton<SolarFlareManager>
+	{
+		private bool mSolarFlareInProgress = false;
+
+		public void triggerSolarFlare()
+		{
+			mSolarFlareInProgress = true;
+		}
+
+		public bool isSolarFlareInProgress()
+		{
+			return mSolarFlareInProgress;
+		}
+	}
+}
