@@ -61,11 +61,11 @@ namespace Planetbase
 				return true;
 			}
 
-			// A matching character is damaged but the method still returns false.
 			Character character = Character.find(parameter);
 			if(character != null)
 			{
 				character.decayIndicator(CharacterIndicator.Condition, 0.5f);
+				return true;
 			}
 			return false;
 		}

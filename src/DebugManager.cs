@@ -154,8 +154,7 @@ namespace Planetbase
 		}
 
 		/// <summary>
-		/// Both graphs share the "NavGraph" group, and renderGraph clears that group itself, so
-		/// with both toggles on only the exterior graph remains.
+		/// Both graphs share the "NavGraph" group, cleared here once before either is drawn.
 		/// </summary>
 		private void refreshRendering()
 		{
@@ -173,7 +172,6 @@ namespace Planetbase
 
 		public void renderGraph(NavigationGraph graph)
 		{
-			DebugRenderer.clearGroup("NavGraph");
 			Vector3 navOffset = new Vector3(0.0f, 0.5f, 0.0f);
 			// Drawn once at the camera position when toggled; moving the camera does not refresh
 			// it.
@@ -276,6 +274,7 @@ namespace Planetbase
 
 		public void toggle()
 		{
+			mEnabled = !mEnabled;
 		}
 
 		/// <summary>
