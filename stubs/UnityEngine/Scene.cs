@@ -142,11 +142,6 @@ namespace UnityEngine
 				}
 			}
 		}
-
-		public Transform GetChild(int index)
-		{
-			return children[index];
-		}
 	}
 
 	public class Material : Object
