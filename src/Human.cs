@@ -14,11 +14,11 @@ namespace Planetbase
 			float nearestDistanceSquared = float.MaxValue;
 			foreach(Character character in mCharacters)
 			{
-				Human human = character as Human;
-				if(human != null && (human.getPosition() - position).sqrMagnitude < nearestDistanceSquared)
+				float distanceSquared = (character.getPosition() - position).sqrMagnitude;
+				if(character is Human && distanceSquared < nearestDistanceSquared)
 				{
-					nearestDistanceSquared = (human.getPosition() - position).sqrMagnitude;
-					nearestHuman = human;
+					nearestDistanceSquared = distanceSquared;
+					nearestHuman = (Human)character;
 				}
 			}
 			return nearestHuman;

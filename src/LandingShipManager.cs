@@ -10,7 +10,7 @@ namespace Planetbase
 		/// </summary>
 		public void trySpawnColonistShip()
 		{
-			Module landingPad = Module.findOperational(TypeList<ModuleType, ModuleTypeList>.findCaseInsensitive("LandingPad"));
+			Module landingPad = findLandingPad();
 			if(landingPad != null)
 			{
 				foreach(Specialization specialization in TypeList<Specialization, SpecializationList>.get())
@@ -28,7 +28,7 @@ namespace Planetbase
 		/// </summary>
 		public void trySpawnMerchantShip()
 		{
-			Module landingPad = Module.findOperational(TypeList<ModuleType, ModuleTypeList>.findCaseInsensitive("LandingPad"));
+			Module landingPad = findLandingPad();
 			if(landingPad != null)
 			{
 				foreach(ResourceType resourceType in TypeList<ResourceType, ResourceTypeList>.get())
@@ -36,6 +36,11 @@ namespace Planetbase
 					Resource.create(resourceType, landingPad.getPosition(), Location.Exterior).drop(Resource.State.Traded);
 				}
 			}
+		}
+
+		private Module findLandingPad()
+		{
+			return Module.findOperational(TypeList<ModuleType, ModuleTypeList>.findCaseInsensitive("LandingPad"));
 		}
 	}
 }
