@@ -43,7 +43,7 @@ namespace Planetbase
 
 		/// <summary>
 		/// Fills sortedList keyed by squared distance, nearest first. SortedList rejects duplicate
-		/// keys, so two buildables at exactly the same distance make Add throw.
+		/// keys, so a tie takes the next float up and both buildables are kept, the first one first.
 		/// </summary>
 		public static void findAwaitingMaterials<T>(IEnumerable<T> buildables, Character character, SortedList<float, Buildable> sortedList)
 		{
@@ -57,6 +57,10 @@ namespace Planetbase
 					if(requiredResources.getCount() > 0)
 					{
 						float distanceSquared = (buildable.getPosition() - position).sqrMagnitude;
+						while(sortedList.ContainsKey(distanceSquared))
+						{
+							distanceSquared = System.MathF.BitIncrement(distanceSquared);
+						}
 						sortedList.Add(distanceSquared, buildable);
 					}
 				}

@@ -21,6 +21,11 @@ namespace Planetbase.Tests
 			SortedList<float, Buildable> sorted = new SortedList<float, Buildable>();
 			SearchUtil.findAwaitingMaterials(modules, mCharacter, sorted);
 			Assert.Equal(new Buildable[] { cabin, solarPanel }, sorted.Values);
+
+			Module mirrored = Game.addModule("Cabin", -10.0f, 0.0f, BuildableState.AwaitingMaterials);
+			sorted.Clear();
+			SearchUtil.findAwaitingMaterials(new List<Module> { cabin, mirrored }, mCharacter, sorted);
+			Assert.Equal(new Buildable[] { cabin, mirrored }, sorted.Values);
 		}
 
 		[Fact]
