@@ -22,7 +22,7 @@ namespace Planetbase.Tests
 			SearchUtil.findAwaitingMaterials(modules, mCharacter, sorted);
 			Assert.Equal(new Buildable[] { cabin, solarPanel }, sorted.Values);
 
-			Module mirrored = Game.addModule("Cabin", -10.0f, 0.0f, BuildableState.AwaitingMaterials);
+			Module mirrored = Game.addModule("Cabin", 0.0f, 10.0f, BuildableState.AwaitingMaterials);
 			sorted.Clear();
 			SearchUtil.findAwaitingMaterials(new List<Module> { cabin, mirrored }, mCharacter, sorted);
 			Assert.Equal(new Buildable[] { cabin, mirrored }, sorted.Values);
