@@ -110,8 +110,7 @@ namespace Planetbase
 		private bool addToggle(bool state, string text)
 		{
 			mPosition.y += Spacing;
-			bool newState = GUI.Toggle(new Rect(mPosition.x, mPosition.y, Width, Spacing), state, text);
-			return newState;
+			return GUI.Toggle(new Rect(mPosition.x, mPosition.y, Width, Spacing), state, text);
 		}
 
 		private void addLabel(string text)
@@ -123,8 +122,7 @@ namespace Planetbase
 		private bool addButton(string text)
 		{
 			mPosition.y += Spacing;
-			bool result = GUI.Button(new Rect(mPosition.x, mPosition.y, 120.0f, Spacing), text);
-			return result;
+			return GUI.Button(new Rect(mPosition.x, mPosition.y, 120.0f, Spacing), text);
 		}
 
 		// Returns the new value
@@ -133,15 +131,13 @@ namespace Planetbase
 			mPosition.y += Spacing;
 			GUI.Label(new Rect(mPosition.x + 216.0f, mPosition.y, 36.0f, Spacing), value.ToString("n2"));
 			// The range stops at 0.99, so the slider never reaches a full day value of 1.
-			float newValue = GUI.HorizontalSlider(new Rect(mPosition.x, mPosition.y, 204.0f, Spacing), value, 0.0f, 0.99f);
-			return newValue;
+			return GUI.HorizontalSlider(new Rect(mPosition.x, mPosition.y, 204.0f, Spacing), value, 0.0f, 0.99f);
 		}
 
 		private string addTextArea(string text)
 		{
 			mPosition.y += Spacing;
-			string result = GUI.TextArea(new Rect(mPosition.x, mPosition.y, Width, Spacing), text);
-			return result;
+			return GUI.TextArea(new Rect(mPosition.x, mPosition.y, Width, Spacing), text);
 		}
 
 		private void addSpacing()
