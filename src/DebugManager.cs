@@ -188,13 +188,10 @@ namespace Planetbase
 			{
 				for(int j = minIndices.y; j <= maxIndices.y; ++j)
 				{
-					NavigationGraphCell navigationGraphCell = graph.getCell(i, j);
-					List<NavigationNode> nodes = navigationGraphCell.getNodes();
 					// Checkerboard tint separates neighbouring cells.
 					Color baseColor = ((i + j) % 2 == 0) ? Color.white : Color.gray;
-					foreach(NavigationNode node in nodes)
+					foreach(NavigationNode node in graph.getCell(i, j).getNodes())
 					{
-						int blockerCount = node.getBlockerCount();
 						Color nodeColor = baseColor;
 						if(!node.isActive())
 						{
@@ -202,7 +199,7 @@ namespace Planetbase
 						}
 						// Inactive nodes show red; more than one blocker halves the brightness; a
 						// tag lowers blue by 0.5.
-						if(blockerCount > 1)
+						if(node.getBlockerCount() > 1)
 						{
 							nodeColor *= 0.5f;
 						}
@@ -212,8 +209,7 @@ namespace Planetbase
 						}
 						DebugRenderer.addCube("NavGraph", node.getPosition() + navOffset, nodeColor, 0.5f);
 
-						List<NavigationNode> links = node.getLinks();
-						foreach(NavigationNode link in links)
+						foreach(NavigationNode link in node.getLinks())
 						{
 							DebugRenderer.addLine("NavGraph", node.getPosition() + navOffset, link.getPosition() + navOffset, baseColor, 0.1f);
 						}
