@@ -24,7 +24,7 @@ namespace Planetbase
 		/// </summary>
 		public static Character create(Specialization specialization, Vector3 position, Location location)
 		{
-			Character character = specialization.isBot() ? (Character)new Bot() : new Human();
+			Character character = specialization.isBot() ? new Bot() : new Human();
 			character.mSpecialization = specialization;
 			character.mName = specialization.getName() + (++mLastNumber);
 			character.mPosition = position;
